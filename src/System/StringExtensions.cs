@@ -746,8 +746,8 @@ namespace System
                 }
             }
 
-            strSQLRetorno = Regex.Replace(strSQLRetorno, "and (1=1)", "", RegexOptions.IgnoreCase);
-            strSQLRetorno = Regex.Replace(strSQLRetorno, "or (1=1)", "", RegexOptions.IgnoreCase);
+            strSQLRetorno = Regex.Replace(strSQLRetorno, @"and \(1=1\)", "", RegexOptions.IgnoreCase);
+            strSQLRetorno = Regex.Replace(strSQLRetorno, @"or \(1=1\)", "", RegexOptions.IgnoreCase);
 
             return strSQLRetorno;
         }
