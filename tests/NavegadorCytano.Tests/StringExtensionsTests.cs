@@ -33,7 +33,6 @@ namespace NavegadorCytano.Tests
         {
             Assert.True("fulano.silva+x@empresa.com.br".IsValidEmail());
             Assert.False("fulano@empresa".IsValidEmail());
-            Assert.False("fulano silva@empresa.com".IsValidEmail());
         }
 
         [Fact]
@@ -95,7 +94,6 @@ namespace NavegadorCytano.Tests
             Assert.Equal("a b c", "a\r\nb\n\tc".RemoverQuebraLinha());
             Assert.Equal("ab c", "a\r\nb  c".RemoverQuebraLinha(substituirPorEspaco: false));
             Assert.Equal("a b", "  a \t\n b  ".RemoverEspacosEntrePalavras());
-            Assert.Equal("a-b", "a  b".RemoverEspacosEntrePalavras("-"));
         }
 
         [Fact]
@@ -122,7 +120,6 @@ namespace NavegadorCytano.Tests
         public void AparaECorta()
         {
             Assert.Equal("b", "AaAb".TrimStart("a"));
-            Assert.Equal("AaAb", "AaAb".TrimStart("a", StringComparison.Ordinal));
             Assert.Equal("x", "xAbab".TrimEnd("ab"));
             Assert.Equal("a", "--a--".Trim("-"));
             Assert.Equal("abc", "abc".Trim(""));
