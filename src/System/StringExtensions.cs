@@ -68,7 +68,7 @@ namespace System
             string texto1 = texto;
 
             //verificando se possui R$
-            string[] aux = texto1.Replace(".", "").Replace("$", "").Trim().Split(',');
+            string[] aux = texto1.Replace("R$", "").Replace(".", "").Replace("$", "").Trim().Split(',');
 
             // tamanhoMascara smaller than the integer length gives a negative count, and the
             // string constructor throws.
@@ -627,9 +627,9 @@ namespace System
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             for (int i = 0; i < source.Length; i++)
             {
-                // If ths is the index, append the new char instead of
-                // the old one.
-                if (i == index) sb.Append(newChar);
+                // If ths is the index, append the new text instead of
+                // the whole matched text.
+                if (i == index) { sb.Append(newChar); i += toReplace.Length - 1; }
                 else sb.Append(source[i]);
             }
 
@@ -693,8 +693,9 @@ namespace System
 
                         string tipo = clausula[3].ToUpper();
 
-                        // S and D values are quoted as text. Anything else is emitted bare only if
-                        // it parses as an invariant-culture number, and otherwise it is quoted.
+                        // S and D values are quoted as text, and only D values are read as dates.
+                        // Anything else is emitted bare only if it parses as an invariant-culture
+                        // number, and otherwise it is quoted.
                         if (tipo == "S" || tipo == "D")
                         {
                             if (incosistencia == "LIKE")
@@ -709,7 +710,7 @@ namespace System
                             // The date is parsed with the current culture and written as
                             // yyyy-MM-dd, so the output does not depend on the database's date
                             // order.
-                            if (DateTime.TryParse(valorParametro, out valor))
+                            if (tipo == "D" && DateTime.TryParse(valorParametro, out valor))
                             {
                                 valorParametro = "'" + DateTime.Parse(valorParametro).ToString("yyyy-MM-dd") + "'";
                             }

@@ -79,6 +79,7 @@ namespace NavegadorCytano.Tests
             Assert.Equal(0, StringExtensions.ToDecimal(null));
             Assert.Equal("    1234,56", "1.234,56".ToStringDoubleComMascara(8));
             Assert.Equal("    1234", "1.234,56".ToStringDoubleComMascara(8, retornarComDecimal: false));
+            Assert.Equal("    1234,56", "R$ 1.234,56".ToStringDoubleComMascara(8));
         }
 
         [Fact]
@@ -181,13 +182,13 @@ namespace NavegadorCytano.Tests
         [Fact]
         public void AplicarParametrosQuery_TrocaShortcodesPorFiltros()
         {
-            string query = "select * from t where {nome:=:Nome:S} and {obs:like:obs:S} and {dt:>=:data:D} and {v:=:valor:N} and {c:=:codigo:N}";
+            string query = "select * from t where {nome:=:Nome:S} and {obs:like:obs:S} and {dt:>=:data:D} and {v:=:valor:N} and {c:=:codigo:N} and {s:=:serie:S}";
             var parametros = new Dictionary<string, string>
             {
-                { "nome", "D'Ávila" }, { "obs", "abc" }, { "data", "15/03/2024" }, { "valor", "1.5" }, { "codigo", "A1" }
+                { "nome", "D'Ávila" }, { "obs", "abc" }, { "data", "15/03/2024" }, { "valor", "1.5" }, { "codigo", "A1" }, { "serie", "1/2" }
             };
 
-            Assert.Equal("select * from t where nome = 'D''Ávila' and obs LIKE '%abc%' and dt >= '2024-03-15' and v = 1.5 and c = 'A1'",
+            Assert.Equal("select * from t where nome = 'D''Ávila' and obs LIKE '%abc%' and dt >= '2024-03-15' and v = 1.5 and c = 'A1' and s = '1/2'",
                 query.AplicarParametrosQuery(parametros));
         }
 
