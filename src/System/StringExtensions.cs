@@ -472,7 +472,7 @@ namespace System
         public static String MontarEndereco(Object Logradouro, Object Numero, Object Complemento, Object PontoReferencia, Object Bairro, Object Cidade, Object UF, Object CEP)
         {
             String enderecoMontado = Convert.ToString(Logradouro);
-            string[] statementsPartesEndereco = new string[] {
+            string[] partesEndereco = new string[] {
                 Convert.ToString(Numero),
                 Convert.ToString(Complemento),
                 Convert.ToString(PontoReferencia),
@@ -480,14 +480,14 @@ namespace System
                 Convert.ToString(CEP),
                 JuntarParteEndereco(Convert.ToString(Cidade), Convert.ToString(UF), ", ")
             };
-            if (!String.IsNullOrEmpty(statementsPartesEndereco[4]))
+            if (!String.IsNullOrEmpty(partesEndereco[4]))
             {
                 try
                 {
                     // The custom format on the integer keeps a leading zero and inserts the dash.
                     // 1234567 becomes "01234-567". Non-numeric text is rethrown with the original
                     // CEP in the message.
-                    statementsPartesEndereco[4] = String.Format("CEP {0:0####-##0}", Convert.ToInt32(statementsPartesEndereco[4]));
+                    partesEndereco[4] = String.Format("CEP {0:0####-##0}", Convert.ToInt32(partesEndereco[4]));
                 }
                 catch (Exception error)
                 {
@@ -497,10 +497,10 @@ namespace System
             // Each connector goes before the part at the same index: a space before number and
             // complement, a comma before reference and district, and a period before CEP and
             // city/UF. Empty parts are skipped together with their connector.
-            string[] statementsConectoresPartes = new string[] { " ", " ", ", ", ", ", ". ", ". " };
-            for (int i = 0; i < statementsPartesEndereco.Length; i++)
+            string[] conectoresPartes = new string[] { " ", " ", ", ", ", ", ". ", ". " };
+            for (int i = 0; i < partesEndereco.Length; i++)
             {
-                enderecoMontado = JuntarParteEndereco(enderecoMontado, statementsPartesEndereco[i], statementsConectoresPartes[i]);
+                enderecoMontado = JuntarParteEndereco(enderecoMontado, partesEndereco[i], conectoresPartes[i]);
             }
             // Returns null when every part is empty. Otherwise a final period is added.
             return enderecoMontado != String.Empty ? String.Format("{0}.", enderecoMontado) : null;
@@ -689,7 +689,7 @@ namespace System
                     if (!string.IsNullOrEmpty(valorParametro))
                     {
                         string campo = clausula[0];
-                        string incosistencia = clausula[1].ToUpper();
+                        string operador = clausula[1].ToUpper();
 
                         string tipo = clausula[3].ToUpper();
 
@@ -698,7 +698,7 @@ namespace System
                         // number, and otherwise it is quoted.
                         if (tipo == "S" || tipo == "D")
                         {
-                            if (incosistencia == "LIKE")
+                            if (operador == "LIKE")
                             {
                                 // The wildcards are added before the date check, so a LIKE value
                                 // never parses as a date and stays a quoted string.
@@ -737,7 +737,7 @@ namespace System
                             }
                         }
 
-                        clausulaExecutavel = $"{campo} {incosistencia} {valorParametro}";
+                        clausulaExecutavel = $"{campo} {operador} {valorParametro}";
                     }
 
                     // Replace affects every occurrence of the same shortcode text, so duplicate
