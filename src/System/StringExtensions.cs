@@ -65,22 +65,20 @@ namespace System
 
         public static string ToStringDoubleComMascara(this string texto, int tamanhoMascara, bool retornarComDecimal = true)
         {
-            string texto1 = texto;
-
             //verificando se possui R$
-            string[] aux = texto1.Replace("R$", "").Replace(".", "").Replace("$", "").Trim().Split(',');
+            string[] aux = texto.Replace("R$", "").Replace(".", "").Replace("$", "").Trim().Split(',');
 
             // tamanhoMascara smaller than the integer length gives a negative count, and the
             // string constructor throws.
-            texto1 = new string(' ', tamanhoMascara - aux[0].Trim().Length) + aux[0].ToString().Trim();
+            texto = new string(' ', tamanhoMascara - aux[0].Trim().Length) + aux[0].Trim();
 
             if (retornarComDecimal)
             {
                 // A comma is required here. Without it, aux has one element and aux[1] throws.
-                texto1 = texto1 + "," + aux[1];
+                texto = texto + "," + aux[1];
             }
 
-            return texto1;
+            return texto;
         }
 
         /// <summary>
@@ -176,9 +174,7 @@ namespace System
         /// </summary>
         public static string RemoverQuebraLinha(this String texto, bool? substituirPorEspaco = true)
         {
-            string texto1 = texto;
-
-            if (string.IsNullOrEmpty(texto1))
+            if (string.IsNullOrEmpty(texto))
             {
                 return texto;
             }
@@ -192,14 +188,14 @@ namespace System
 
             // "\r\n" must go before "\n" and "\r", or one Windows line break would turn into two
             // replacements.
-            texto1 = texto1.Replace("\r\n", quebra).
-                            Replace("\n", quebra).
-                            Replace("\r", quebra);
+            texto = texto.Replace("\r\n", quebra).
+                           Replace("\n", quebra).
+                           Replace("\r", quebra);
             // This also collapses tabs and runs of spaces into a single space, even when
             // substituirPorEspaco is false.
-            texto1 = texto1.RemoverEspacosEntrePalavras(caracterEntrePalavras: " ");
+            texto = texto.RemoverEspacosEntrePalavras(caracterEntrePalavras: " ");
 
-            return texto1;
+            return texto;
         }
 
         /// <summary>
@@ -413,7 +409,7 @@ namespace System
             // carry exactly two decimal digits. "1.234,56" gives 123456 / 100 = 1234.56.
             string texto1 = texto.Trim().Replace(",", "");
             texto1 = texto1.Replace(".", "");
-            double d = Convert.ToDouble(Convert.ToDouble(texto1) / Convert.ToDouble(100));
+            double d = Convert.ToDouble(texto1) / 100;
             return d;
         }
 
@@ -535,9 +531,9 @@ namespace System
                 if (time.TotalSeconds >= 60)
                 {
                     List<String> componentes = new List<string>();
-                    componentes.Add(ComponenteTempo((Int32)time.Days, "dia"));
-                    componentes.Add(ComponenteTempo((Int32)time.Hours, "hora"));
-                    componentes.Add(ComponenteTempo((Int32)time.Minutes, "minuto"));
+                    componentes.Add(ComponenteTempo(time.Days, "dia"));
+                    componentes.Add(ComponenteTempo(time.Hours, "hora"));
+                    componentes.Add(ComponenteTempo(time.Minutes, "minuto"));
                     // Zero parts come back as null from ComponenteTempo and are dropped, so 2 days
                     // and 5 minutes reads "2 dias e 5 minutos".
                     componentes.RemoveAll(String.IsNullOrEmpty);
@@ -627,7 +623,7 @@ namespace System
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             for (int i = 0; i < source.Length; i++)
             {
-                // If ths is the index, append the new text instead of
+                // If this is the index, append the new text instead of
                 // the whole matched text.
                 if (i == index) { sb.Append(newChar); i += toReplace.Length - 1; }
                 else sb.Append(source[i]);
@@ -712,7 +708,7 @@ namespace System
                             // order.
                             if (tipo == "D" && DateTime.TryParse(valorParametro, out valor))
                             {
-                                valorParametro = "'" + DateTime.Parse(valorParametro).ToString("yyyy-MM-dd") + "'";
+                                valorParametro = "'" + valor.ToString("yyyy-MM-dd") + "'";
                             }
                             else
                             {
