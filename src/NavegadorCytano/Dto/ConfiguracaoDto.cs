@@ -6,10 +6,7 @@ namespace NavegadorCytano.Dto
     public class ConfiguracaoDto
     {
         public List<SiteConfiguracao> Sites { get; set; } = new List<SiteConfiguracao>();
-        /// <summary>
-        /// Defaults to 0, the same value new int() yields.
-        /// </summary>
-        public int SitePadrao { get; set; } = new int();
+        public int SitePadrao { get; set; }
     }
     public class SiteConfiguracao
     {
